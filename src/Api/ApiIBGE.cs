@@ -11,9 +11,9 @@ namespace Mivorio.Empresarial.IntegracaoIBGE.Api
         private readonly RestClient _restClient;
         private readonly string _urlBase = "https://servicodados.ibge.gov.br/api/v1/";
 
-        public ApiIBGE()
+        public ApiIBGE(string urlBase = null)
         {
-            _restClient = new RestClient(_urlBase);
+            _restClient = new RestClient(urlBase ?? _urlBase);
         }
 
         public Estado BuscarEstadoPorUf(string uf)
