@@ -27,9 +27,7 @@ namespace Mivorio.Empresarial.IntegracaoIBGE.Api
             // retorno e verificação de status
             if (response.StatusCode == HttpStatusCode.OK && !response.Content.Equals("[]"))
             {
-                var estado = JsonConvert.DeserializeObject<Estado>(response.Content);
-                return estado;
-
+                return JsonConvert.DeserializeObject<Estado>(response.Content);
             }
             else if (response.StatusCode == HttpStatusCode.OK && response.Content.Equals("[]"))
             {
